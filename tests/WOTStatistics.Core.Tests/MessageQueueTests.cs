@@ -32,7 +32,8 @@ namespace WOTStatistics.Core.Tests
             var time = DateTime.ParseExact(seen[0].Value.Substring(0, 19), "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             Assert.InRange(time, start, DateTime.Now);
             Assert.Equal(0, queue.Count);
-            Assert.Equal(new[] { "first", "second" }, File.ReadAllLines(logFile).Skip(File.ReadAllLines(logFile).Length - 2));
+            var lines = File.ReadAllLines(logFile);
+            Assert.Equal(new[] { "first", "second" }, lines.Skip(lines.Length - 2));
         }
     }
 }
