@@ -23,7 +23,7 @@ namespace WOTStatistics.Core {
             } else {
                 // The new key is the largest existing key plus one, so keys 3 and 5 give 6, and an
                 // empty queue starts at 1.
-                key = Keys.Select(m => m).Max();
+                key = Keys.Max();
             }
 
             base.Add(key + 1, String.Format("{0:yyyy-MM-dd HH:mm:ss} : {1}", DateTime.Now, value));
