@@ -18,9 +18,7 @@ namespace WOTStatistics.Core {
             _message = message;
             var xmlDocument = new XmlDocument();
             xmlDocument.Load(WOTHelper.GetSettingsFile());
-            var xmlElement = xmlDocument.DocumentElement;
-            var childNodes = xmlElement.SelectSingleNode("TankTypes").ChildNodes;
-            foreach (XmlNode childNode in childNodes)
+            foreach (XmlNode childNode in xmlDocument.DocumentElement.SelectSingleNode("TankTypes").ChildNodes)
             {
                 // Keys on each child's Code attribute; the value comes from
                 // Translations.TranslationGet with the code, "DE" and the element text. A repeated
